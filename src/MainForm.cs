@@ -9,8 +9,8 @@ namespace DalsaTec
     {
         #region Атрибуты
         /// <summary>
-        /// Set once a Cluster column has been requested; it is never reset, including when new data
-        /// is loaded.
+        /// Set once a Cluster column has been added to the grid's table; reset when new data is
+        /// loaded.
         /// </summary>
         public bool isCluster;
         // лист: true|false, трехмерный ArrayList(признак, операция, значение)
@@ -70,6 +70,7 @@ namespace DalsaTec
                     // column indexes may not fit the new table. The saved filters themselves stay
                     // active until the dialog is confirmed.
                     newData = true;
+                    isCluster = false;
                 }
                 catch
                 {
@@ -576,8 +577,11 @@ namespace DalsaTec
                 for (int i = 0; i < data.Columns.Count; i++)
                 {
                     // The Cluster column written by a previous run is left out of the choices, so
-                    // old labels never feed the next clustering.
-                    if (data.Columns[i].ToString() != "Cluster" && (bool)correctCols[i])
+                    // old labels never feed the next clustering; its flag is cleared so that
+                    // GetCols pairs the ticked boxes with the right columns.
+                    if (data.Columns[i].ToString() == "Cluster")
+                        correctCols[i] = false;
+                    if ((bool)correctCols[i])
                         firstListBox.Items.Add(data.Columns[i].ToString());
                 }
                 options.ShowDialog();
@@ -593,12 +597,12 @@ namespace DalsaTec
                         // добавляем столбец кластеров, если не было
                         if (!isCluster)
                         {
-                            // The column is added to the filtered copy, not to the grid's table,
-                            // and any error, such as an existing Cluster column, is swallowed so
-                            // that isCluster is still set.
+                            // The column goes to the grid's table that FillCluster fills; any
+                            // error, such as an existing Cluster column, is swallowed so that
+                            // isCluster is still set.
                             try
                             {
-                                data.Columns.Add(new DataColumn("Cluster"));
+                                ((DataTable)MainDataGrid.DataSource).Columns.Add(new DataColumn("Cluster"));
                             }
                             catch { }
                             isCluster = true;
