@@ -1,7 +1,5 @@
 namespace DalsaTec
 {
-    using System;
-    using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
 
@@ -11,7 +9,6 @@ namespace DalsaTec
     /// </summary>
     public class ChooseManyForm : Form
     {
-        private IContainer components = null;
         private Button calculateButton;
         private Label label1;
         public CheckedListBox firstListBox;
@@ -19,20 +16,6 @@ namespace DalsaTec
         public ChooseManyForm()
         {
             this.InitializeComponent();
-        }
-
-        private void calculateButton_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.OK;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
@@ -46,7 +29,7 @@ namespace DalsaTec
             this.calculateButton.TabIndex = 5;
             this.calculateButton.Text = "Вычислить";
             this.calculateButton.UseVisualStyleBackColor = true;
-            this.calculateButton.Click += new EventHandler(this.calculateButton_Click);
+            this.calculateButton.DialogResult = DialogResult.OK;
             this.label1.AutoSize = true;
             this.label1.Font = new Font("Trebuchet MS", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
             this.label1.Location = new Point(15, 15);

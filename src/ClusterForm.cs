@@ -1,7 +1,6 @@
 namespace DalsaTec
 {
     using System;
-    using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
 
@@ -13,7 +12,8 @@ namespace DalsaTec
     public class ClusterForm : Form
     {
         public Tree tree;
-        private IContainer components = null;
+        // The node being given a cluster, drawn in red until the palette closes.
+        private elTree marked;
         private Panel treePanel;
         private PictureBox canvas;
         private Button minusButton;
@@ -46,6 +46,7 @@ namespace DalsaTec
         private void canvas_Paint(object sender, PaintEventArgs e)
         {
             this.tree.Draw(e.Graphics);
+            this.tree.ReDraw(this.marked, Color.Red, e.Graphics);
         }
 
         private void canvas_MouseClick(object sender, MouseEventArgs e)
@@ -55,15 +56,14 @@ namespace DalsaTec
             {
                 return;
             }
-            using (Graphics g = this.canvas.CreateGraphics())
-            {
-                this.tree.ReDraw(node, Color.Red, g);
-            }
+            this.marked = node;
+            this.canvas.Refresh();
             SetClusterForm palette = new SetClusterForm();
             if (palette.ShowDialog() == DialogResult.OK)
             {
                 this.tree.SetClusterNum(node, palette.cluster);
             }
+            this.marked = null;
             this.Redraw();
         }
 
@@ -83,20 +83,6 @@ namespace DalsaTec
         {
             this.tree.AutoSet((int)this.countUpDown.Value);
             this.Redraw();
-        }
-
-        private void okButton_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.OK;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
@@ -141,7 +127,7 @@ namespace DalsaTec
             this.okButton.Location = new Point(888, 13);
             this.okButton.Size = new Size(115, 32);
             this.okButton.Text = "OK";
-            this.okButton.Click += new EventHandler(this.okButton_Click);
+            this.okButton.DialogResult = DialogResult.OK;
             this.AutoScaleDimensions = new SizeF(7F, 18F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(1016, 666);

@@ -21,7 +21,7 @@ namespace DalsaTec
             this.Text = "Описательные статистики";
             this.Controls.Add(this.caption("Описательные статистики для " + data.Rows.Count + " наблюдений", 13, 15));
             // Row 1 stays empty, as in the other windows; column i goes in row i + 2.
-            this.statTable = this.createTab(data.Columns.Count + 1, 7, 13, 45, new int[] { 100, 170, 100, 180, 100, 100, 100 }, 20);
+            this.statTable = this.createTab(data.Columns.Count + 1, 7, 13, 45, new int[] { 100, 200, 100, 200, 100, 100, 100 }, 20);
             this.statTable.Controls.Add(this.newLabel("Признак", true, false), 0, 0);
             this.statTable.Controls.Add(this.newLabel("Количество наблюдений", true, false), 1, 0);
             this.statTable.Controls.Add(this.newLabel("Среднее", true, false), 2, 0);

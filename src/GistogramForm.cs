@@ -21,8 +21,6 @@ namespace DalsaTec
 		/// </summary>
 		public GistogramForm(ArrayList data, int numOfInt, ArrayList filters)
 		{
-			this.AutoScaleDimensions = new SizeF(7F, 18F);
-			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new Size(492, 466);
 			this.Font = new Font("Trebuchet MS", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
 			this.StartPosition = FormStartPosition.CenterScreen;

@@ -1,7 +1,5 @@
 namespace DalsaTec
 {
-    using System;
-    using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
 
@@ -11,7 +9,6 @@ namespace DalsaTec
     /// </summary>
     public class MUOptionsForm : Form
     {
-        private IContainer components = null;
         private Label label1;
         private Label label2;
         private Label label3;
@@ -25,20 +22,6 @@ namespace DalsaTec
         public MUOptionsForm()
         {
             this.InitializeComponent();
-        }
-
-        private void calculateButton_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.OK;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
@@ -90,7 +73,7 @@ namespace DalsaTec
             this.calculateButton.TabIndex = 5;
             this.calculateButton.Text = "Вычислить";
             this.calculateButton.UseVisualStyleBackColor = true;
-            this.calculateButton.Click += new EventHandler(this.calculateButton_Click);
+            this.calculateButton.DialogResult = DialogResult.OK;
             this.AutoScaleDimensions = new SizeF(7F, 18F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(650, 671);

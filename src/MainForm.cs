@@ -608,7 +608,11 @@ namespace DalsaTec
                             isCluster = true;
                         }
                         // заполняем
-                        Program.FillCluster((DataTable)MainDataGrid.DataSource, clusterForm.tree);
+                        DataTable table = (DataTable)MainDataGrid.DataSource;
+                        Program.FillCluster(table, clusterForm.tree);
+                        // Bound again so that the grid shows the added column under Mono too.
+                        MainDataGrid.DataSource = null;
+                        MainDataGrid.DataSource = table;
                     }
                 }
             }
