@@ -594,6 +594,7 @@ namespace DalsaTec
                     clusterForm.ShowDialog();
                     if (clusterForm.DialogResult == DialogResult.OK)
                     {
+                        DataTable table = (DataTable)MainDataGrid.DataSource;
                         // добавляем столбец кластеров, если не было
                         if (!isCluster)
                         {
@@ -602,13 +603,12 @@ namespace DalsaTec
                             // isCluster is still set.
                             try
                             {
-                                ((DataTable)MainDataGrid.DataSource).Columns.Add(new DataColumn("Cluster"));
+                                table.Columns.Add(new DataColumn("Cluster"));
                             }
                             catch { }
                             isCluster = true;
                         }
                         // заполняем
-                        DataTable table = (DataTable)MainDataGrid.DataSource;
                         Program.FillCluster(table, clusterForm.tree);
                         // Bound again so that the grid shows the added column under Mono too.
                         MainDataGrid.DataSource = null;
