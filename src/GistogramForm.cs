@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DalsaTec
@@ -43,14 +44,7 @@ namespace DalsaTec
 				++this.num[Math.Min(k, numOfInt - 1)];
 			}
 
-			this.max = Int32.MinValue;
-			for (int i = 0; i < this.num.Length; i++)
-			{
-				if (this.num[i] > this.max)
-				{
-					this.max = this.num[i];
-				}
-			}
+			this.max = this.num.Max();
 			this.notReady = false;
 		}
 
