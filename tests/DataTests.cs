@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Reflection;
 using Xunit;
-using static DalsaTec.Tests.Helpers;
 
 namespace DalsaTec.Tests
 {
