@@ -24,6 +24,9 @@ namespace DalsaTec
             // Runs before the keys are collected, so whatever ClearMiss removes never becomes a
             // row or column.
             DataHandler.ClearMiss(firstList, secondList);
+            // Codes are rewritten as the text of their numbers, so "01" and "1" give one key.
+            firstList = new ArrayList(Array.ConvertAll(DataHandler.ConvertToInt(firstList), v => v.ToString()));
+            secondList = new ArrayList(Array.ConvertAll(DataHandler.ConvertToInt(secondList), v => v.ToString()));
             ArrayList firstKeys = DataHandler.getKeys(firstList);
             ArrayList secondKeys = DataHandler.getKeys(secondList);
             // The attribute with more distinct keys becomes the rows, so the table grows downward

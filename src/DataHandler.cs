@@ -88,9 +88,8 @@ namespace DalsaTec
 								Match m = Regex.Match(item, pattern);
 
 								// Only columns whose non-empty cells are all digit strings of at
-								// most 16 stay true; a digit string too long for int makes
-								// int.Parse throw.
-								if (!m.Success || int.Parse(item) > 16)
+								// most 16 stay true; a double holds digit strings too long for int.
+								if (!m.Success || double.Parse(item) > 16)
 									list[j] = false;
 							}
 						}

@@ -39,13 +39,13 @@ namespace DalsaTec
                 DataHandler.ClearMiss(column);
                 double[] values = DataHandler.ConvertToDouble(column);
                 Array.Sort<double>(values);
-                // The median is the element at count/2, as MUForm takes it.
+                // The median is taken as in MUForm: the mean of the two middle elements for even counts.
                 this.statTable.Controls.Add(this.newLabel(data.Columns[i].Caption, false, false), 0, i + 2);
                 this.statTable.Controls.Add(this.newNum0Label(values.Length), 1, i + 2);
                 this.statTable.Controls.Add(this.newNum4Label(MyMath.Mean(values)), 2, i + 2);
                 this.statTable.Controls.Add(this.newNum4Label(Math.Sqrt(MyMath.Variance(values))), 3, i + 2);
                 this.statTable.Controls.Add(this.newLabel(values[0].ToString(), false, false), 4, i + 2);
-                this.statTable.Controls.Add(this.newLabel(values[values.Length / 2].ToString(), false, false), 5, i + 2);
+                this.statTable.Controls.Add(this.newLabel(((values[(values.Length - 1) / 2] + values[values.Length / 2]) / 2).ToString(), false, false), 5, i + 2);
                 this.statTable.Controls.Add(this.newLabel(values[values.Length - 1].ToString(), false, false), 6, i + 2);
             }
             this.showFilters(filterNames, 13, this.statTable.Location.Y + this.statTable.Size.Height + 30);

@@ -26,16 +26,14 @@ namespace DalsaTec
             // from the same cleaned list.
             DataHandler.ClearMiss(data);
 
-            //feature space
-            this.keys = DataHandler.ConvertToInt(DataHandler.getKeys(data));
+            //feature space, taken from the parsed numbers so that "1" and "01" are one code
+            this.keys = (int[])DataHandler.getKeys(new ArrayList(DataHandler.ConvertToInt(data))).ToArray(typeof(int));
 
             //sample in numeric form
             int[] intvar = DataHandler.ConvertToInt(data);
 
             Array.Sort(this.keys);
 
-            // Strings that parse to the same number, such as "1" and "01", become duplicate keys,
-            // and Add throws.
             Hashtable keysWithIndex = new Hashtable();
             for (int i = 0; i < this.keys.Length; i++)
                 keysWithIndex.Add(this.keys[i], i);
@@ -54,7 +52,8 @@ namespace DalsaTec
 					this.max = this.num[i];
 				}
 			}
-			this.notReady = false;
+			// With no filled cell there is no bar, and nothing is drawn.
+			this.notReady = this.num.Length == 0;
 		}
 
 		public void Draw()

@@ -70,11 +70,10 @@ namespace DalsaTec
                 double secondMin = secondValues[0];
                 double firstMax = firstValues[firstCount - 1];
                 double secondMax = secondValues[secondCount - 1];
-                // Index count/2 gives the middle element for odd counts. For even counts it gives
-                // the upper of the two middle ones, with no averaging: for 4 values the third is
-                // shown.
-                double firstMedian = firstValues[firstCount / 2];
-                double secondMedian = secondValues[secondCount / 2];
+                // For odd counts both indexes give the middle element; for even counts the two
+                // middle ones are averaged: for 4 values, the mean of the second and third.
+                double firstMedian = (firstValues[(firstCount - 1) / 2] + firstValues[firstCount / 2]) / 2.0;
+                double secondMedian = (secondValues[(secondCount - 1) / 2] + secondValues[secondCount / 2]) / 2.0;
                 firstIndex = 0;
                 secondIndex = 0;
                 double firstRankSum = 0.0;

@@ -66,10 +66,12 @@ namespace DalsaTec
                     MainDataGrid.DataSource = DataHandler.Load(openFileDialog.FileName);
                     AnalysisMenuItem.Enabled = true;
                     DataMenuItem.Enabled = true;
-                    // Makes the next opening of the filter dialog show defaults, because saved
-                    // column indexes may not fit the new table. The saved filters themselves stay
-                    // active until the dialog is confirmed.
+                    // Makes the next opening of the filter dialog show defaults and switches the
+                    // saved filters off, because their column indexes may not fit the new table.
                     newData = true;
+                    foreach (ArrayList filter in filters)
+                        filter[0] = false;
+                    filterNames = new ArrayList();
                     isCluster = false;
                 }
                 catch
@@ -116,8 +118,12 @@ namespace DalsaTec
                         secondListBox.Items.Add(data.Columns[i].ToString());
                     }
                 }
-                // Setting index 0 throws if no column passed the check. The second box defaults to
-                // a different column when one exists.
+                if (firstListBox.Items.Count == 0)
+                {
+                    MessageBox.Show("Нет признаков с кодами от 0 до 16");
+                    return;
+                }
+                // The second box defaults to a different column when one exists.
                 firstListBox.SelectedIndex = 0;
                 if (secondListBox.Items.Count > 1)
                     secondListBox.SelectedIndex = 1;
@@ -190,6 +196,11 @@ namespace DalsaTec
                     {
                         secondListBox.Items.Add(data.Columns[i].ToString());
                     }
+                }
+                if (secondListBox.Items.Count == 0)
+                {
+                    MessageBox.Show("Нет признаков с кодами от 0 до 16");
+                    return;
                 }
                 firstListBox.SelectedIndex = 0;
                 if (secondListBox.Items.Count > 1)
@@ -317,8 +328,8 @@ namespace DalsaTec
                     ArrayList second = (ArrayList)filters[1];
                     ArrayList third = (ArrayList)filters[2];
                     // The restore path reads slots 2, 4 and 5, which exist only after a dialog has
-                    // been confirmed with OK. The defaults branch runs first for every load
-                    // because newData starts true and is cleared just below.
+                    // been confirmed with OK. newData starts true for every load and is cleared
+                    // only on that OK.
                     options.firstProp.SelectedIndex = (int)first[2];
                     options.secondProp.SelectedIndex = (int)second[2];
                     options.thirdProp.SelectedIndex = (int)third[2];
@@ -341,12 +352,11 @@ namespace DalsaTec
                     options.secondValue.Text = second[5].ToString();
                     options.thirdValue.Text = third[5].ToString();
                 }
-                // Cleared before the dialog opens, so a cancelled first dialog still switches the
-                // next opening to restoring the saved state.
-                newData = false;
                 options.ShowDialog();
                 if (options.DialogResult == DialogResult.OK)
                 {
+                    // Only a confirmed dialog switches the next opening to restoring its state.
+                    newData = false;
                     // плучение параметров
                     ArrayList first = new ArrayList();
                     first.Add(options.firstCheck.Checked);
@@ -512,6 +522,11 @@ namespace DalsaTec
                     {
                         firstListBox.Items.Add(data.Columns[i].ToString());
                     }
+                }
+                if (firstListBox.Items.Count == 0)
+                {
+                    MessageBox.Show("Нет признаков с кодами от 0 до 16");
+                    return;
                 }
                 firstListBox.SelectedIndex = 0;
                 options.ShowDialog();

@@ -150,7 +150,7 @@ namespace DalsaTec
         }
 
         //помещает в форму список применённых фильтров
-        //xx,yy - координаты в которые помещаем список = левый нижний угол получившегося списка
+        //xx,yy - координаты в которые помещаем список = левый верхний угол получившегося списка
         public void showFilters(ArrayList filterNames,int xx,int yy)
         {
             // An empty list adds nothing, not even the caption. A null list throws on Count.

@@ -166,11 +166,11 @@ namespace DalsaTec
         }
 
         /// <summary>
-        /// Splits the tree into num clusters, starting from the root. Each pass takes the entry
-        /// with the fewest "mono" links above its split, taking the earliest on ties. It replaces
-        /// that entry with the nearest splits under its two children. After num - 1 passes the list
-        /// holds num entries, numbered 1..num in list order. With num = 3, the root is split and
-        /// then one of its two halves.
+        /// Splits the tree into num clusters, starting from the root. Each pass takes the split
+        /// that lies shallowest, that is, the latest merge. It replaces that entry with the nearest
+        /// splits under its two children. After num - 1 passes the list holds num entries,
+        /// numbered 1..num in list order; when only leaves are left, the passes stop early. With
+        /// num = 3, the root is split and then the shallower of its two halves.
         /// </summary>
         public void AutoSet(int num)
         {
@@ -183,11 +183,16 @@ namespace DalsaTec
                 int depth = 999;
                 for (int j = 0; j < this.auto.Count; j++)
                 {
-                    if (this.getBiDepth((elTree) this.auto[j]) < depth)
+                    // A split scores its depth, and a leaf 999 or more.
+                    if (this.getBiDepth((elTree) this.auto[j]) + ((elTree) this.auto[j]).depth < depth)
                     {
-                        depth = this.getBiDepth((elTree) this.auto[j]);
+                        depth = this.getBiDepth((elTree) this.auto[j]) + ((elTree) this.auto[j]).depth;
                         index = j;
                     }
+                }
+                if (depth == 999)
+                {
+                    break;
                 }
                 this.auto.Add(this.getBi(((elTree) this.auto[index]).left));
                 this.auto.Add(this.getBi(((elTree) this.auto[index]).right));

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Linq;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 using static DalsaTec.Tests.Helpers;
@@ -29,6 +30,12 @@ namespace DalsaTec.Tests
                 Assert.Equal(0.1573, Num(chi, 2, 2), 4);
                 // (2 ln 2 - H12) / ln 2 with H12 = -(2 · 3/8 ln 3/8 + 2 · 1/8 ln 1/8).
                 Assert.Equal(18.87, Num(Table(form, 4), 0, 2), 2);
+            }
+            // "01" and "1" are one code, so the table is 2 × 2.
+            using (CrossTabsForm form = new CrossTabsForm(List("01", "1", "2", "2"), List("1", "1", "1", "2"), true, false, "a", "b", NoFilters))
+            {
+                Assert.Equal("2", Cell(Table(form, 0), 3, 3));
+                Assert.Equal("1", Cell(Table(form, 3), 1, 2));
             }
         }
 
@@ -67,6 +74,9 @@ namespace DalsaTec.Tests
             using (MUForm form = new MUForm(values, groups, "1", "2", "v", "g", NoFilters))
             {
                 Assert.False(form.closed);
+                // The median of 3 and 5 is their mean.
+                Assert.Equal("3", Cell(Table(form, 0), 2, 2));
+                Assert.Equal("4", Cell(Table(form, 0), 2, 3));
                 TableLayoutPanel test = Table(form, 1);
                 Assert.Equal("7", Cell(test, 0, 2));
                 Assert.Equal("8", Cell(test, 1, 2));
@@ -74,6 +84,7 @@ namespace DalsaTec.Tests
                 // z = (1 - 3)/√3.
                 Assert.Equal(0.2482, Num(test, 3, 2), 4);
             }
+            Assert.Equal(0.47548171978692366, normaldistr.erf(0.45), 14);
         }
 
         [Fact]
@@ -109,9 +120,9 @@ namespace DalsaTec.Tests
                 TableLayoutPanel table = Table(form, 0);
                 Assert.Equal("a", Cell(table, 0, 2));
                 Assert.Equal("b", Cell(table, 0, 3));
-                // Count, mean, standard deviation (n - 1), minimum, median (element count/2 of
-                // the sorted values) and maximum; b has an empty cell.
-                double[] a = { 4, 2.5, 1.2910, 1, 3, 4 };
+                // Count, mean, standard deviation (n - 1), minimum, median (the mean of the two
+                // middle values for an even count) and maximum; b has an empty cell.
+                double[] a = { 4, 2.5, 1.2910, 1, 2.5, 4 };
                 double[] b = { 3, 5, 3.6056, 2, 4, 9 };
                 for (int c = 1; c < 7; c++)
                 {
@@ -129,6 +140,17 @@ namespace DalsaTec.Tests
             {
                 Assert.Equal(new[] { 1, 2, 3 }, (int[])Field(form, "keys"));
                 Assert.Equal(new[] { 1, 3, 1 }, (int[])Field(form, "num"));
+            }
+            using (DiagramForm form = new DiagramForm(List("01", "1", "2"), NoFilters))
+            {
+                Assert.Equal(new[] { 1, 2 }, (int[])Field(form, "keys"));
+                Assert.Equal(new[] { 2, 1 }, (int[])Field(form, "num"));
+            }
+            // A column with no filled cell paints an empty window.
+            using (DiagramForm form = new DiagramForm(List("", ""), NoFilters))
+            using (Bitmap bitmap = new Bitmap(500, 500))
+            {
+                form.DrawToBitmap(bitmap, new Rectangle(0, 0, 500, 500));
             }
         }
 

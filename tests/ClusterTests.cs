@@ -31,6 +31,21 @@ namespace DalsaTec.Tests
         }
 
         [Fact]
+        public void AutoSetSplitsTheShallowestSplitFirstAndStopsAtTheLeaves()
+        {
+            // The root's left half splits at depth 3, its right half at depth 1.
+            elTree deep = new elTree(new elTree(2, 0), new elTree(1, 0));
+            elTree shallow = new elTree(new elTree(4, 0), new elTree(3, 0));
+            Tree tree = new Tree(new elTree(shallow, new elTree(new elTree(deep))));
+            tree.AutoSet(3);
+            int[] clusters = tree.lifes.Cast<elTree>().OrderBy(l => l.value).Select(l => l.cluster).ToArray();
+            Assert.Equal(clusters[0], clusters[1]);
+            Assert.Equal(3, clusters.Distinct().Count());
+            tree.AutoSet(5);
+            Assert.Equal(4, tree.lifes.Cast<elTree>().Select(l => l.cluster).Distinct().Count());
+        }
+
+        [Fact]
         public void SetClusterNumRelabelsExactlyTheLeavesOfTheNode()
         {
             Tree tree = TwoGroups(new DataTable());

@@ -32,6 +32,18 @@ namespace DalsaTec.Tests
             Assert.Throws<ArgumentException>(() => DataHandler.Load(path));
         }
 
+        [Fact]
+        public void SmallNKeepsColumnsOfCodesUpTo16()
+        {
+            DataTable data = new DataTable();
+            data.Columns.Add("a");
+            data.Columns.Add("b");
+            data.Columns.Add("c");
+            data.Rows.Add("16", "17", "12345678901");
+            data.Rows.Add("", "1", "1");
+            Assert.Equal(new object[] { true, false, false }, DataHandler.GetCorrectCols(data, "smallN").ToArray());
+        }
+
         static ArrayList Condition(bool on, string name, int column, string op, string value)
         {
             string[] ops = { "=", "<", ">", "<=", ">=" };
