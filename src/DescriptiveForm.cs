@@ -39,7 +39,8 @@ namespace DalsaTec
                 DataHandler.ClearMiss(column);
                 double[] values = DataHandler.ConvertToDouble(column);
                 Array.Sort<double>(values);
-                // The median is taken as in MUForm: the mean of the two middle elements for even counts.
+                // The median is taken as in MUForm: the mean of the two middle elements for even
+                // counts.
                 this.statTable.Controls.Add(this.newLabel(data.Columns[i].Caption, false, false), 0, i + 2);
                 this.statTable.Controls.Add(this.newNum0Label(values.Length), 1, i + 2);
                 this.statTable.Controls.Add(this.newNum4Label(MyMath.Mean(values)), 2, i + 2);

@@ -26,11 +26,11 @@ namespace DalsaTec
             // from the same cleaned list.
             DataHandler.ClearMiss(data);
 
-            //feature space, taken from the parsed numbers so that "1" and "01" are one code
-            this.keys = (int[])DataHandler.getKeys(new ArrayList(DataHandler.ConvertToInt(data))).ToArray(typeof(int));
-
             //sample in numeric form
             int[] intvar = DataHandler.ConvertToInt(data);
+
+            //feature space, taken from the parsed numbers so that "1" and "01" are one code
+            this.keys = (int[])DataHandler.getKeys(new ArrayList(intvar)).ToArray(typeof(int));
 
             Array.Sort(this.keys);
 
