@@ -43,6 +43,9 @@ namespace DalsaTec
                 // counts.
                 this.statTable.Controls.Add(this.newLabel(data.Columns[i].Caption, false, false), 0, i + 2);
                 this.statTable.Controls.Add(this.newNum0Label(values.Length), 1, i + 2);
+                // A column with no filled cell shows its count alone.
+                if (values.Length == 0)
+                    continue;
                 this.statTable.Controls.Add(this.newNum4Label(MyMath.Mean(values)), 2, i + 2);
                 this.statTable.Controls.Add(this.newNum4Label(Math.Sqrt(MyMath.Variance(values))), 3, i + 2);
                 this.statTable.Controls.Add(this.newLabel(values[0].ToString(), false, false), 4, i + 2);

@@ -29,6 +29,9 @@ namespace DalsaTec
 
 			DataHandler.ClearMiss(data);
 			double[] values = DataHandler.ConvertToDouble(data);
+			// With no filled cell there is no interval, and nothing is drawn.
+			if (values.Length == 0)
+				return;
 			Array.Sort(values);
 			double min = values[0];
 			double step = (values[values.Length - 1] - min) / numOfInt;

@@ -124,7 +124,8 @@ namespace DalsaTec
 
             if (n <= 1)
             {
-                x[0] = 1;
+                if (n == 1)
+                    x[0] = 1;
                 return;
             }
 

@@ -46,6 +46,8 @@ namespace DalsaTec.Tests
             data.Columns.Add("x");
             data.Columns.Add("y");
             data.Columns.Add("z");
+            // w has no filled cell, so each of its pairs is empty.
+            data.Columns.Add("w");
             data.Rows.Add("1", "2", "3");
             data.Rows.Add("2", "4", "4");
             data.Rows.Add("3", "5", "");
@@ -111,6 +113,7 @@ namespace DalsaTec.Tests
             DataTable data = new DataTable();
             data.Columns.Add("a");
             data.Columns.Add("b");
+            data.Columns.Add("c");
             data.Rows.Add("1", "9");
             data.Rows.Add("2", "");
             data.Rows.Add("4", "4");
@@ -129,6 +132,9 @@ namespace DalsaTec.Tests
                     Assert.Equal(a[c - 1], Num(table, c, 2), 4);
                     Assert.Equal(b[c - 1], Num(table, c, 3), 4);
                 }
+                // c has no filled cell and shows its count alone.
+                Assert.Equal("0", Cell(table, 1, 4));
+                Assert.Null(table.GetControlFromPosition(2, 4));
                 Assert.Contains(form.Controls.OfType<Label>(), l => l.Text == "a > 0");
             }
         }
@@ -160,6 +166,11 @@ namespace DalsaTec.Tests
             using (GistogramForm form = new GistogramForm(List("0", "1", "2", "", "3", "6", "9"), 3, NoFilters))
             {
                 Assert.Equal(new[] { 3, 1, 2 }, (int[])Field(form, "num"));
+            }
+            // A column with no filled cell opens an empty window.
+            using (GistogramForm form = new GistogramForm(List("", ""), 3, NoFilters))
+            {
+                Assert.Null(Field(form, "num"));
             }
         }
     }
