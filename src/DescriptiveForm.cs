@@ -15,8 +15,8 @@ namespace DalsaTec
 
         public DescriptiveForm(DataTable data, ArrayList filterNames)
         {
-            this.Font = new Font("Trebuchet MS", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
-            this.ClientSize = new Size(0x3f8, 0x29a);
+            this.Font = new Font("Trebuchet MS", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 204);
+            this.ClientSize = new Size(1016, 666);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Описательные статистики";
             this.Controls.Add(this.caption("Описательные статистики для " + data.Rows.Count + " наблюдений", 13, 15));

@@ -157,7 +157,7 @@ namespace DalsaTec
                 {
                     significance = lowerTail * 2.0;
                 }
-                this.statTable = this.createTab(3, 5, 13, 0x2d, new int[] { 100, 100, 100, 100, 200 }, 20);
+                this.statTable = this.createTab(3, 5, 13, 45, new int[] { 100, 100, 100, 100, 200 }, 20);
                 this.statTable.Controls.Add(this.newLabel("Группа", true, false), 0, 0);
                 this.statTable.Controls.Add(this.newLabel("Минимум", true, false), 1, 0);
                 this.statTable.Controls.Add(this.newLabel("Медиана", true, false), 2, 0);
@@ -206,25 +206,25 @@ namespace DalsaTec
             this.label2 = new Label();
             base.SuspendLayout();
             this.label1.AutoSize = true;
-            this.label1.Font = new Font("Trebuchet MS", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0xcc);
+            this.label1.Font = new Font("Trebuchet MS", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.label1.Location = new Point(13, 15);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x77, 0x12);
+            this.label1.Size = new Size(119, 18);
             this.label1.TabIndex = 0;
             this.label1.Text = "Сравнение групп";
             this.label2.AutoSize = true;
-            this.label2.Font = new Font("Trebuchet MS", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0xcc);
+            this.label2.Font = new Font("Trebuchet MS", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.label2.Location = new Point(13, 140);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x9d, 0x12);
+            this.label2.Size = new Size(157, 18);
             this.label2.TabIndex = 1;
             this.label2.Text = "Критерий Манна-Уитни";
             base.AutoScaleDimensions = new SizeF(6f, 16f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x3f8, 0x29a);
+            base.ClientSize = new Size(1016, 666);
             base.Controls.Add(this.label2);
             base.Controls.Add(this.label1);
-            this.Font = new Font("Trebuchet MS", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+            this.Font = new Font("Trebuchet MS", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 204);
             base.Icon = (Icon) manager.GetObject("$this.Icon");
             base.Margin = new Padding(3, 4, 3, 4);
             base.Name = "MUForm";

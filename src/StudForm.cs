@@ -16,8 +16,8 @@ namespace DalsaTec
 
         public StudForm(ArrayList firstList, ArrayList secondList, string firstGroup, string secondGroup, string firstName, string secondName, ArrayList filterNames)
         {
-            this.Font = new Font("Trebuchet MS", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
-            this.ClientSize = new Size(0x3f8, 0x29a);
+            this.Font = new Font("Trebuchet MS", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 204);
+            this.ClientSize = new Size(1016, 666);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Проверка гипотезы однородности | Критерий Стьюдента";
             DataHandler.ClearMiss(firstList, secondList);
@@ -55,7 +55,7 @@ namespace DalsaTec
             }
             p = p * 2;
             this.Controls.Add(this.caption("Сравнение групп", 13, 15));
-            this.statTable = this.createTab(3, 4, 13, 0x2d, new int[] { 100, 100, 200, 200 }, 20);
+            this.statTable = this.createTab(3, 4, 13, 45, new int[] { 100, 100, 200, 200 }, 20);
             this.statTable.Controls.Add(this.newLabel("Группа", true, false), 0, 0);
             this.statTable.Controls.Add(this.newLabel("Среднее", true, false), 1, 0);
             this.statTable.Controls.Add(this.newLabel("Стандартное отклонение", true, false), 2, 0);

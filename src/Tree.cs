@@ -22,7 +22,7 @@ namespace DalsaTec
             this.root = r;
             // The first layout uses an effectively unbounded depth, so every node gets coordinates
             // and a depth before the leaf list and cutoff are taken.
-            this.root.SetCor(0, 0, 0x270f);
+            this.root.SetCor(0, 0, 9999);
             this.lifes = new ArrayList();
             this.SetLifesList(this.root);
             // The initial cutoff is the depth of the first leaf.
@@ -93,7 +93,7 @@ namespace DalsaTec
                 {
                     return (this.getBiDepth(el.center) + 1);
                 }
-                return 0x3e7;
+                return 999;
             }
             return 0;
         }
