@@ -13,85 +13,85 @@ namespace DalsaTec
         /// </summary>
         public static double mystudenttdistribution(double k, double t)
         {
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double num5 = 0.0;
-            double num6 = 0.0;
-            double num7 = 0.0;
-            double num8 = 0.0;
-            int num9 = 0;
+            double result = 0.0;
+            double absT = 0.0;
+            double degrees = 0.0;
+            double ratio = 0.0;
+            double sum = 0.0;
+            double term = 0.0;
+            double central = 0.0;
+            double scaledT = 0.0;
+            int i = 0;
 
             // By symmetry the result is exactly one half at zero.
             if (t == 0.0)
             {
-                num = 0.5;
-                return num;
+                result = 0.5;
+                return result;
             }
 
-            // The far left tail comes straight from the incomplete beta. Otherwise 0.5 - 0.5*num7
-            // would cancel when num7 is near 1.
+            // The far left tail comes straight from the incomplete beta. Otherwise
+            // 0.5 - 0.5*central would cancel when central is near 1.
             if (t < -2.0)
             {
-                num3 = k;
-                num4 = num3 / (num3 + (t * t));
-                num = 0.5 * ibetaf.incompletebeta(0.5 * num3,0.5,num4);
-                return num;
+                degrees = k;
+                ratio = degrees / (degrees + (t * t));
+                result = 0.5 * ibetaf.incompletebeta(0.5 * degrees,0.5,ratio);
+                return result;
             }
             if (t < 0.0)
             {
-                num2 = -t;
+                absT = -t;
             }
             else
             {
-                num2 = t;
+                absT = t;
             }
-            num3 = k;
-            num4 = 1.0 + ((num2 * num2) / num3);
+            degrees = k;
+            ratio = 1.0 + ((absT * absT) / degrees);
             // Odd k uses an arctangent plus a finite series, and even k uses the series alone.
             // Each loop stops early once a term falls below 5e-16 of the running sum.
             if ((k % 2) != 0)
             {
-                num8 = num2 / Math.Sqrt(num3);
-                num7 = Math.Atan(num8);
+                scaledT = absT / Math.Sqrt(degrees);
+                central = Math.Atan(scaledT);
                 if (k > 1)
                 {
-                    num5 = 1.0;
-                    num6 = 1.0;
-                    num9 = 3;
-                    while ((num9 <= (k - 2)) && ((num6/num5) > 5e-16))
+                    sum = 1.0;
+                    term = 1.0;
+                    i = 3;
+                    while ((i <= (k - 2)) && ((term/sum) > 5e-16))
                     {
-                        num6 *= (((double)(num9 - 1)) / (num4 * num9));
-                        num5 += num6;
-                        num9 += 2;
+                        term *= (((double)(i - 1)) / (ratio * i));
+                        sum += term;
+                        i += 2;
                     }
-                    num7 += (num5 * num8) / num4;
+                    central += (sum * scaledT) / ratio;
                 }
                 // For k=1, t=1: atan(1)*2/pi = 0.5, so the result is 0.75.
-                num7 = (num7 * 2.0) / 3.1415926535897931;
+                central = (central * 2.0) / Math.PI;
             }
             else
             {
-                num5 = 1.0;
-                num6 = 1.0;
-                num9 = 2;
-                while ((num9 <= (k - 2)) && ((num6 / num5) > 5e-16))
+                sum = 1.0;
+                term = 1.0;
+                i = 2;
+                while ((i <= (k - 2)) && ((term / sum) > 5e-16))
                 {
-                    num6 *= (((double)(num9 - 1)) / (num4 * num9));
-                    num5 += num6;
-                    num9 += 2;
+                    term *= (((double)(i - 1)) / (ratio * i));
+                    sum += term;
+                    i += 2;
                 }
-                // For k=2, t=1: num4 = 1.5, the loop is skipped, num7 = 1/sqrt(3) ≈ 0.577, and the
-                // result is ≈ 0.789.
-                num7 = (num5 * num2) / Math.Sqrt(num4 * num3);
+                // For k=2, t=1: ratio = 1.5, the loop is skipped, central = 1/sqrt(3) ≈ 0.577, and
+                // the result is ≈ 0.789.
+                central = (sum * absT) / Math.Sqrt(ratio * degrees);
             }
             if (t < 0.0)
             {
-                num7 = -num7;
+                central = -central;
             }
-            num = 0.5 + (0.5 * num7);
-            return num;
+            result = 0.5 + (0.5 * central);
+            return result;
 
         }
         /// <summary>
@@ -100,77 +100,77 @@ namespace DalsaTec
         /// </summary>
         public static double studenttdistribution(int k, double t)
         {
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double num5 = 0.0;
-            double num6 = 0.0;
-            double num7 = 0.0;
-            double num8 = 0.0;
-            int num9 = 0;
+            double result = 0.0;
+            double absT = 0.0;
+            double degrees = 0.0;
+            double ratio = 0.0;
+            double sum = 0.0;
+            double term = 0.0;
+            double central = 0.0;
+            double scaledT = 0.0;
+            int i = 0;
 
             if (t == 0.0)
             {
-                num = 0.5;
-                return num;
+                result = 0.5;
+                return result;
             }
 
             if (t < -2.0)
             {
-                num3 = k;
-                num4 = num3 / (num3 + (t * t));
-                num = 0.5 * ibetaf.incompletebeta(0.5 * num3, 0.5, num4);
-                return num;
+                degrees = k;
+                ratio = degrees / (degrees + (t * t));
+                result = 0.5 * ibetaf.incompletebeta(0.5 * degrees, 0.5, ratio);
+                return result;
             }
             if (t < 0.0)
             {
-                num2 = -t;
+                absT = -t;
             }
             else
             {
-                num2 = t;
+                absT = t;
             }
-            num3 = k;
-            num4 = 1.0 + ((num2 * num2) / num3);
+            degrees = k;
+            ratio = 1.0 + ((absT * absT) / degrees);
             if ((k % 2) != 0)
             {
-                num8 = num2 / Math.Sqrt(num3);
-                num7 = Math.Atan(num8);
+                scaledT = absT / Math.Sqrt(degrees);
+                central = Math.Atan(scaledT);
                 if (k > 1)
                 {
-                    num5 = 1.0;
-                    num6 = 1.0;
-                    num9 = 3;
-                    while ((num9 <= (k - 2)) & ((num6 / num5) > 5e-16))
+                    sum = 1.0;
+                    term = 1.0;
+                    i = 3;
+                    while ((i <= (k - 2)) & ((term / sum) > 5e-16))
                     {
-                        num6 *= (((double)(num9 - 1)) / (num4 * num9));
-                        num5 += num6;
-                        num9 += 2;
+                        term *= (((double)(i - 1)) / (ratio * i));
+                        sum += term;
+                        i += 2;
                     }
-                    num7 += (num5 * num8) / num4;
+                    central += (sum * scaledT) / ratio;
                 }
-                num7 = (num7 * 2.0) / 3.1415926535897931;
+                central = (central * 2.0) / Math.PI;
             }
             else
             {
-                num5 = 1.0;
-                num6 = 1.0;
-                num9 = 2;
-                while ((num9 <= (k - 2)) & ((num6 / num5) > 5e-16))
+                sum = 1.0;
+                term = 1.0;
+                i = 2;
+                while ((i <= (k - 2)) & ((term / sum) > 5e-16))
                 {
-                    num6 *= (((double)(num9 - 1)) / (num4 * num9));
-                    num5 += num6;
-                    num9 += 2;
+                    term *= (((double)(i - 1)) / (ratio * i));
+                    sum += term;
+                    i += 2;
                 }
-                num7 = (num5 * num2) / Math.Sqrt(num4 * num3);
+                central = (sum * absT) / Math.Sqrt(ratio * degrees);
             }
             if (t < 0.0)
             {
-                num7 = -num7;
+                central = -central;
             }
-            num = 0.5 + (0.5 * num7);
-            return num;
+            result = 0.5 + (0.5 * central);
+            return result;
 
         }
         /// <summary>
@@ -179,51 +179,50 @@ namespace DalsaTec
         /// </summary>
         public static double invstudenttdistribution(int k, double p)
         {
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            int num5 = 0;
-            num3 = k;
+            double result = 0.0;
+            double t = 0.0;
+            double degrees = 0.0;
+            double x = 0.0;
+            int sign = 0;
+            degrees = k;
             // In the central band the beta is inverted in x = |1-2p|, and t² = k·x/(1-x).
             if ((p > 0.25) && (p < 0.75))
             {
                 if (p == 0.5)
                 {
-                    num = 0.0;
-                    return num;
+                    result = 0.0;
+                    return result;
                 }
-                num4 = 1.0 - (2.0 * p);
-                num4 = ibetaf.invincompletebeta(0.5, 0.5 * num3, Math.Abs(num4));
-                num2 = Math.Sqrt((num3 * num4) / (1.0 - num4));
+                x = 1.0 - (2.0 * p);
+                x = ibetaf.invincompletebeta(0.5, 0.5 * degrees, Math.Abs(x));
+                t = Math.Sqrt((degrees * x) / (1.0 - x));
                 if (p < 0.5)
                 {
-                    num2 = -num2;
+                    t = -t;
                 }
-                num = num2;
-                return num;
+                result = t;
+                return result;
             }
-            // p is folded to the smaller tail, and num5 keeps the sign: -1 for the lower tail, +1
+            // p is folded to the smaller tail, and sign keeps the sign: -1 for the lower tail, +1
             // for the upper.
-            num5 = -1;
+            sign = -1;
             if (p >= 0.5)
             {
                 p = 1.0 - p;
-                num5 = 1;
+                sign = 1;
             }
-            // For k=1, p=0.75 (outside the open band): p folds to 0.25, num4 = 0.5, so t =
+            // For k=1, p=0.75 (outside the open band): p folds to 0.25, x = 0.5, so t =
             // sqrt(1/0.5 - 1) = 1.
-            num4 = ibetaf.invincompletebeta(0.5 * num3, 0.5, 2.0 * p);
-            // |t| is capped at 1e300 whenever k/num4 would exceed that, including when num4 is
-            // zero.
-            if (1e+300 * num4 < num3)
+            x = ibetaf.invincompletebeta(0.5 * degrees, 0.5, 2.0 * p);
+            // |t| is capped at 1e300 whenever k/x would exceed that, including when x is zero.
+            if (1e+300 * x < degrees)
             {
-                num = num5 * 1.0E+300;
-                return num;
+                result = sign * 1.0E+300;
+                return result;
             }
-            num2 = Math.Sqrt((num3 / num4) - num3);
-            num = num5 * num2;
-            return num;
+            t = Math.Sqrt((degrees / x) - degrees);
+            result = sign * t;
+            return result;
         }
     }
 }
