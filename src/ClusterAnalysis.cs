@@ -31,7 +31,7 @@ namespace DalsaTec
 					else
 						obj2.Add(int.Parse(s));
 				}
-				groups.Add(new Group(new Individual((num++).ToString(), ((ArrayList)obj2.Clone()))));
+				groups.Add(new Group(new Individual((num++).ToString(), obj2)));
 				
 				// num is already incremented, so the leaf index is one more than the individual's
 				// name.

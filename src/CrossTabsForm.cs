@@ -34,13 +34,13 @@ namespace DalsaTec
             // the data so every caption keeps matching its values.
             if (firstKeys.Count < secondKeys.Count)
             {
-                ArrayList tmp1 = (ArrayList)firstKeys.Clone();
-                firstKeys = (ArrayList)secondKeys.Clone();
-                secondKeys = (ArrayList)tmp1.Clone();
+                ArrayList keys = firstKeys;
+                firstKeys = secondKeys;
+                secondKeys = keys;
 
-                ArrayList tmp = (ArrayList)firstList.Clone();
-                firstList = (ArrayList)secondList.Clone();
-                secondList = (ArrayList)tmp.Clone();
+                ArrayList list = firstList;
+                firstList = secondList;
+                secondList = list;
 
                 String ph = firstName;
                 firstName = secondName;

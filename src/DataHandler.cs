@@ -139,12 +139,10 @@ namespace DalsaTec
 
 			int k = 0;
 
-			int a = badCols.Count;
-
 			// badCols flags kept columns and the checked list has one item per true flag, in
 			// order, so k advances only on those. Unchecked columns are cleared in the caller's
 			// list.
-			for (int i=0;i<a;i++)
+			for (int i=0;i<badCols.Count;i++)
 			{
 				if ((bool)badCols[i])
 				{

@@ -11,7 +11,6 @@ namespace DalsaTec
 		public Individual(string name, ArrayList properties)
 		{	
 			this.name = name;
-			this.properties = new ArrayList();
 			// properties refers to the caller's list, not a copy, and length is fixed at
 			// construction.
 			this.properties = properties;

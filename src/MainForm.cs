@@ -288,13 +288,10 @@ namespace DalsaTec
             if (data != null)
             {
                 FiltersForm options = new FiltersForm();
-                // выбираем не-Naim столбцы
-                ArrayList correctCols = DataHandler.GetCorrectCols(data, "all");
                 for (int i = 0; i < data.Columns.Count; i++)
                 {
                     // All columns are offered, not only the ones GetCorrectCols accepts, so the
-                    // saved SelectedIndex is also an index into data.Columns. The correctCols
-                    // result is not used in this method.
+                    // saved SelectedIndex is also an index into data.Columns.
                     options.firstProp.Items.Add(data.Columns[i].ToString());
                     options.secondProp.Items.Add(data.Columns[i].ToString());
                     options.thirdProp.Items.Add(data.Columns[i].ToString());

@@ -24,14 +24,12 @@ namespace DalsaTec
             double x1 = 0;
             double y1= 0;
             double x2 = 0;
-            double xy = 0;
             double s1 = 0;
             double s2 = 0;
             double v1 = 0;
             double v2 = 0;
             double v = 0;
 
-            xy = 0;
             x2 = 0;
             // With n ≤ 1 the result is 0 before any element is read.
             if (n <= 1)
@@ -60,7 +58,6 @@ namespace DalsaTec
             // Второй проход
             //
             x2 = 0;
-            xy = 0;
             s1 = 0;
             s2 = 0;
             for (i = 0; i <= n - 1; i++)
@@ -117,8 +114,6 @@ namespace DalsaTec
             int t = 0;
             int tmpi = 0;
             double tmp = 0;
-            int cntless = 0;
-            int cnteq = 0;
             double[] r = new double[0];
             int[] p = new int[0];
 

@@ -73,7 +73,7 @@ namespace DalsaTec
             }
             if (this.type == "bi")
             {
-                str = str = this.left.GetName() + " " + this.right.GetName();
+                str = this.left.GetName() + " " + this.right.GetName();
             }
             return str;
         }

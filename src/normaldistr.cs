@@ -13,7 +13,6 @@ namespace DalsaTec
         {
             double result = 0;
             double z = 0;
-            double xx = 0;
             double xsq = 0;
             double s1 = 0;
             double s2 = 0;
