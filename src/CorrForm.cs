@@ -139,7 +139,7 @@ namespace DalsaTec
                 {
                     h = weight;
                 }
-                res.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, (float)h));
+                res.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, h));
             }
             for (int i = 0; i < res.RowCount; i++)
             {
@@ -154,7 +154,7 @@ namespace DalsaTec
                 {
                     h = height;
                 }
-                res.RowStyles.Add(new RowStyle(SizeType.Absolute, (float)h));
+                res.RowStyles.Add(new RowStyle(SizeType.Absolute, h));
             }
             res.Location = new System.Drawing.Point(x, y);
             // rows/2 is integer division. For rows=7, cols=4, weight=100, height=20 the size is

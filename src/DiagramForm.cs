@@ -82,7 +82,7 @@ namespace DalsaTec
 			int distance = width/this.num.Length;
 		
 			// Pixels per count, so the tallest bar fills the full 300 px.
-			double coef = (double)height/(double)this.max;
+			double coef = (double)height/this.max;
 
 			Pen dash = new Pen(Color.Gray, 1f);
 			dash.DashStyle = DashStyle.Dot;

@@ -65,7 +65,7 @@ namespace DalsaTec
 
 			// Bars touch, as the intervals do; each takes an equal share of the width.
 			int distance = width / this.num.Length;
-			double coef = (double)height / (double)this.max;
+			double coef = (double)height / this.max;
 
 			Pen dash = new Pen(Color.Gray, 1f);
 			dash.DashStyle = DashStyle.Dot;

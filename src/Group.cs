@@ -90,7 +90,7 @@ namespace DalsaTec
 			}
 			else
 			{
-				return n*Math.Log((double)n);
+				return n*Math.Log(n);
 			}
 		}
 

@@ -384,15 +384,15 @@ namespace DalsaTec
                     // Text descriptions of the active conditions, in "column operator value" form,
                     // passed on to the result windows. An empty list means no active filter.
                     filterNames = new ArrayList();
-                    if ((bool)options.firstCheck.Checked)
+                    if (options.firstCheck.Checked)
                         filterNames.Add(first[1].ToString() + " "
                             + first[3].ToString() + " "
                             + first[5].ToString());
-                    if ((bool)options.secondCheck.Checked)
+                    if (options.secondCheck.Checked)
                         filterNames.Add(second[1].ToString() + " "
                             + second[3].ToString() + " "
                             + second[5].ToString());
-                    if ((bool)options.thirdCheck.Checked)
+                    if (options.thirdCheck.Checked)
                         filterNames.Add(third[1].ToString() + " "
                             + third[3].ToString() + " "
                             + third[5].ToString());

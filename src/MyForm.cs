@@ -52,7 +52,7 @@ namespace DalsaTec
             for (int i = 0; i < cols; i++)
             {
                 // weight must have at least cols entries, or indexing it throws.
-                res.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, (float)weight[i]));
+                res.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, weight[i]));
                 w += weight[i];
             }
             res.RowCount = rows + 1;
@@ -69,7 +69,7 @@ namespace DalsaTec
                 {
                     h = height;
                 }
-                res.RowStyles.Add(new RowStyle(SizeType.Absolute, (float)h));
+                res.RowStyles.Add(new RowStyle(SizeType.Absolute, h));
             }
             res.Location = new System.Drawing.Point(x, y);
             // Width adds 2 px per column for the single cell borders. Height counts only the given

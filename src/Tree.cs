@@ -222,7 +222,7 @@ namespace DalsaTec
                 SizeF ef = this.graph.MeasureString(el.GetName(), new Font("Courier", 8f));
                 Rectangle rect = new Rectangle(el.point.X + 10, el.point.Y - 4, (int) ef.Width, (int) ef.Height);
                 this.graph.FillRectangle(this.GetColor(el.GetCluster()), rect);
-                this.graph.DrawString(el.GetName(), new Font("Courier", 8f), new SolidBrush(Color.Black), (float) (el.point.X + 10), (float) (el.point.Y - 4));
+                this.graph.DrawString(el.GetName(), new Font("Courier", 8f), new SolidBrush(Color.Black), el.point.X + 10, el.point.Y - 4);
             }
             else if (el.type == "mono")
             {
