@@ -9,7 +9,7 @@ namespace DalsaTec
 
         private System.Windows.Forms.Label captionLabel;
 
-        private System.Windows.Forms.RadioButton pirsButton;
+        private System.Windows.Forms.RadioButton pearsonButton;
 
         private System.Windows.Forms.RadioButton spearButton;
         /// <summary>
@@ -33,7 +33,7 @@ namespace DalsaTec
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CorrForm));
             this.captionLabel = new System.Windows.Forms.Label();
-            this.pirsButton = new System.Windows.Forms.RadioButton();
+            this.pearsonButton = new System.Windows.Forms.RadioButton();
             this.spearButton = new System.Windows.Forms.RadioButton();
             this.SuspendLayout();
             // 
@@ -46,18 +46,18 @@ namespace DalsaTec
             this.captionLabel.Size = new System.Drawing.Size(0, 18);
             this.captionLabel.TabIndex = 0;
             // 
-            // pirsButton
+            // pearsonButton
             // 
-            this.pirsButton.AutoSize = true;
-            this.pirsButton.Checked = true;
-            this.pirsButton.Location = new System.Drawing.Point(16, 47);
-            this.pirsButton.Name = "pirsButton";
-            this.pirsButton.Size = new System.Drawing.Size(146, 22);
-            this.pirsButton.TabIndex = 1;
-            this.pirsButton.TabStop = true;
-            this.pirsButton.Text = "Корреляция Пирсона";
-            this.pirsButton.UseVisualStyleBackColor = true;
-            this.pirsButton.CheckedChanged += new System.EventHandler(this.pirsButton_CheckedChanged);
+            this.pearsonButton.AutoSize = true;
+            this.pearsonButton.Checked = true;
+            this.pearsonButton.Location = new System.Drawing.Point(16, 47);
+            this.pearsonButton.Name = "pearsonButton";
+            this.pearsonButton.Size = new System.Drawing.Size(146, 22);
+            this.pearsonButton.TabIndex = 1;
+            this.pearsonButton.TabStop = true;
+            this.pearsonButton.Text = "Корреляция Пирсона";
+            this.pearsonButton.UseVisualStyleBackColor = true;
+            this.pearsonButton.CheckedChanged += new System.EventHandler(this.pearsonButton_CheckedChanged);
             // 
             // spearButton
             // 
@@ -76,7 +76,7 @@ namespace DalsaTec
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1016, 666);
             this.Controls.Add(this.spearButton);
-            this.Controls.Add(this.pirsButton);
+            this.Controls.Add(this.pearsonButton);
             this.Controls.Add(this.captionLabel);
             this.Font = new System.Drawing.Font("Trebuchet MS", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -88,7 +88,7 @@ namespace DalsaTec
             this.PerformLayout();
 
         }
-        private System.Windows.Forms.TableLayoutPanel tablePirs;
+        private System.Windows.Forms.TableLayoutPanel tablePearson;
         private System.Windows.Forms.TableLayoutPanel tableSpear;
 
 

@@ -12,7 +12,7 @@ namespace DalsaTec
     {
         //Форма с коэффициентами ПИРСОНА И СПИРМЕНА
 
-        public CorrForm(DataTable dataTab, ArrayList filerNames)
+        public CorrForm(DataTable dataTab, ArrayList filterNames)
         {
             //покопируем данные в свои массивы
             InitializeComponent();
@@ -38,16 +38,16 @@ namespace DalsaTec
             }
             //сделали копии
             //пишем в форму
-            tablePirs = createBigTab(columnNames.Count*2+1, columnNames.Count + 1,13, 110, 100, 20);
+            tablePearson = createBigTab(columnNames.Count*2+1, columnNames.Count + 1,13, 110, 100, 20);
             //прописали названия столбцов в заголовки таблицы с пирсоном
             for (int i = 0; i < columnNames.Count; i++)
             {
                 Label lb = newLabel(columnNames[i].ToString(), true, false);
-                tablePirs.Controls.Add(lb, 2*i+2, 0);
+                tablePearson.Controls.Add(lb, 2*i+2, 0);
                 lb = newLabel(columnNames[i].ToString(), true, false);
-                tablePirs.Controls.Add(lb, 0, 3*i+2);
+                tablePearson.Controls.Add(lb, 0, 3*i+2);
                 // The row caption spans two rows: its variable's r row and its p-value row.
-                tablePirs.SetRowSpan(lb, 2);
+                tablePearson.SetRowSpan(lb, 2);
             }
             ////аналогичные действия для спирмена
             tableSpear = createBigTab(columnNames.Count * 2 + 1, columnNames.Count + 1, 13, 110, 100, 20);
@@ -85,9 +85,9 @@ namespace DalsaTec
                         //var_i - var_j - само значение
                         //var_i - var_j+1 - p-value
                         Label lb = this.newNum2Label(r);
-                        tablePirs.Controls.Add(lb, 2 * i + 2, 3*j+2);
+                        tablePearson.Controls.Add(lb, 2 * i + 2, 3*j+2);
                         lb = this.newPLabel(p);
-                        tablePirs.Controls.Add(lb, 2 * i + 2,3*j+3);
+                        tablePearson.Controls.Add(lb, 2 * i + 2,3*j+3);
                     }
                 }
             }
@@ -115,7 +115,7 @@ namespace DalsaTec
             }
             // Both tables share location and size, so the list sits 30 px below whichever table is
             // shown.
-            this.showFilters(filerNames, 13, tableSpear.Location.Y + tableSpear.Size.Height + 30);
+            this.showFilters(filterNames, 13, tableSpear.Location.Y + tableSpear.Size.Height + 30);
         }
 
         //создаёт таблицу для матрицы корреляций
@@ -167,15 +167,15 @@ namespace DalsaTec
         /// <summary>
         /// Neither handler reads Checked. Each one sets both tables' visibility outright.
         /// </summary>
-        private void pirsButton_CheckedChanged(object sender, EventArgs e)
+        private void pearsonButton_CheckedChanged(object sender, EventArgs e)
         {
             this.tableSpear.Visible = false;
-            this.tablePirs.Visible = true;
+            this.tablePearson.Visible = true;
         }
 
         private void spearButton_CheckedChanged(object sender, EventArgs e)
         {
-            this.tablePirs.Visible = false;
+            this.tablePearson.Visible = false;
             this.tableSpear.Visible = true;
         }
     }

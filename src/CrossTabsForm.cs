@@ -16,7 +16,7 @@ namespace DalsaTec
         /// column shares, the optional chi-square and uncertainty tables, then the filter list.
         /// Entries at the same index in the two lists form one observation.
         /// </summary>
-        public CrossTabsForm(ArrayList firstList, ArrayList secondList, bool isChiSquare, bool isUnsertain,
+        public CrossTabsForm(ArrayList firstList, ArrayList secondList, bool isChiSquare, bool isUncertain,
             String firstName, String secondName, ArrayList filterNames)
         {
             InitializeComponent();
@@ -224,7 +224,7 @@ namespace DalsaTec
             double K_secondCoef = explainedFirstEntropy / secondEntropy;
             double K_symmetricDoublesidedCoef = 2 * explainedFirstEntropy / (firstEntropy + secondEntropy);
 
-            if (isUnsertain)
+            if (isUncertain)
             {
                 Label label2 = caption("Коэффициент неопределенности", x, y);
                 this.Controls.Add(label2);

@@ -12,7 +12,7 @@ namespace DalsaTec
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
         public System.Windows.Forms.CheckBox chiSquareCheckBox;
-        public System.Windows.Forms.CheckBox uncertainlyCheckBox;
+        public System.Windows.Forms.CheckBox uncertaintyCheckBox;
         private System.Windows.Forms.Button calculateButton;
 
 
@@ -45,7 +45,7 @@ namespace DalsaTec
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.chiSquareCheckBox = new System.Windows.Forms.CheckBox();
-            this.uncertainlyCheckBox = new System.Windows.Forms.CheckBox();
+            this.uncertaintyCheckBox = new System.Windows.Forms.CheckBox();
             this.calculateButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -112,18 +112,18 @@ namespace DalsaTec
             this.chiSquareCheckBox.Text = "Хи-квадрат";
             this.chiSquareCheckBox.UseVisualStyleBackColor = true;
             // 
-            // uncertainlyCheckBox
+            // uncertaintyCheckBox
             // 
-            this.uncertainlyCheckBox.AutoSize = true;
-            this.uncertainlyCheckBox.Checked = true;
-            this.uncertainlyCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.uncertainlyCheckBox.Location = new System.Drawing.Point(408, 88);
-            this.uncertainlyCheckBox.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.uncertainlyCheckBox.Name = "uncertainlyCheckBox";
-            this.uncertainlyCheckBox.Size = new System.Drawing.Size(218, 22);
-            this.uncertainlyCheckBox.TabIndex = 6;
-            this.uncertainlyCheckBox.Text = "Коэффициент неопределенности";
-            this.uncertainlyCheckBox.UseVisualStyleBackColor = true;
+            this.uncertaintyCheckBox.AutoSize = true;
+            this.uncertaintyCheckBox.Checked = true;
+            this.uncertaintyCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.uncertaintyCheckBox.Location = new System.Drawing.Point(408, 88);
+            this.uncertaintyCheckBox.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.uncertaintyCheckBox.Name = "uncertaintyCheckBox";
+            this.uncertaintyCheckBox.Size = new System.Drawing.Size(218, 22);
+            this.uncertaintyCheckBox.TabIndex = 6;
+            this.uncertaintyCheckBox.Text = "Коэффициент неопределенности";
+            this.uncertaintyCheckBox.UseVisualStyleBackColor = true;
             // 
             // calculateButton
             // 
@@ -142,7 +142,7 @@ namespace DalsaTec
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(650, 671);
             this.Controls.Add(this.calculateButton);
-            this.Controls.Add(this.uncertainlyCheckBox);
+            this.Controls.Add(this.uncertaintyCheckBox);
             this.Controls.Add(this.chiSquareCheckBox);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label2);

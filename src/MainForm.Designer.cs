@@ -31,7 +31,7 @@ namespace DalsaTec
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.MainDataGrid = new System.Windows.Forms.DataGridView();
             this.MainMenu = new System.Windows.Forms.MenuStrip();
-            this.FailMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.FileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.LoadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SaveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DataMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -67,7 +67,7 @@ namespace DalsaTec
             // MainMenu
             // 
             this.MainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.FailMenuItem,
+            this.FileMenuItem,
             this.DataMenuItem,
             this.AnalysisMenuItem});
             this.MainMenu.Location = new System.Drawing.Point(0, 0);
@@ -76,14 +76,14 @@ namespace DalsaTec
             this.MainMenu.TabIndex = 1;
             this.MainMenu.Text = "menuStrip1";
             // 
-            // FailMenuItem
+            // FileMenuItem
             // 
-            this.FailMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.FileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.LoadMenuItem,
             this.SaveMenuItem});
-            this.FailMenuItem.Name = "FailMenuItem";
-            this.FailMenuItem.Size = new System.Drawing.Size(48, 20);
-            this.FailMenuItem.Text = "Файл";
+            this.FileMenuItem.Name = "FileMenuItem";
+            this.FileMenuItem.Size = new System.Drawing.Size(48, 20);
+            this.FileMenuItem.Text = "Файл";
             // 
             // LoadMenuItem
             // 
@@ -235,7 +235,7 @@ namespace DalsaTec
 
         private System.Windows.Forms.DataGridView MainDataGrid;
         private System.Windows.Forms.MenuStrip MainMenu;
-        private System.Windows.Forms.ToolStripMenuItem FailMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem FileMenuItem;
         private System.Windows.Forms.ToolStripMenuItem LoadMenuItem;
         private System.Windows.Forms.ToolStripMenuItem SaveMenuItem;
         private System.Windows.Forms.ToolStripMenuItem AnalysisMenuItem;

@@ -135,7 +135,7 @@ namespace DalsaTec
                     ArrayList firstCol = DataHandler.GetCol(data, firstListBox.SelectedIndex, correctCols);
                     ArrayList secondCol = DataHandler.GetCol(data, secondListBox.SelectedIndex, correctCols);
                     bool chiSquare = options.chiSquareCheckBox.Checked;
-                    bool uncertainty = options.uncertainlyCheckBox.Checked;
+                    bool uncertainty = options.uncertaintyCheckBox.Checked;
                     string firstName = DataHandler.GetNameCol(data, firstListBox.SelectedIndex, correctCols);
                     string secondName = DataHandler.GetNameCol(data, secondListBox.SelectedIndex, correctCols);
                     CrossTabsForm crossTabs = new CrossTabsForm(firstCol, secondCol, chiSquare, uncertainty,
