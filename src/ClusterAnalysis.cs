@@ -20,18 +20,18 @@ namespace DalsaTec
 			foreach(DataRow r in data.Rows)
 			{
 				int cluster = 0;
-				ArrayList obj2 = new ArrayList();
+				ArrayList properties = new ArrayList();
 				foreach (DataColumn col in data.Columns)
 				{
 					string s = r[col].ToString();
 					if (col.ToString() == "Cluster")
 						cluster = int.Parse(s);
 					else if (s == "")
-						obj2.Add(-1);
+						properties.Add(-1);
 					else
-						obj2.Add(int.Parse(s));
+						properties.Add(int.Parse(s));
 				}
-				groups.Add(new Group(new Individual((num++).ToString(), obj2)));
+				groups.Add(new Group(new Individual((num++).ToString(), properties)));
 				
 				// num is already incremented, so the leaf index is one more than the individual's
 				// name.

@@ -130,16 +130,16 @@ namespace DalsaTec
             res.RowCount = rows*2 - 2;
             for (int i = 0; i < res.ColumnCount; i++)
             {
-                int h;
+                int w;
                 if (i % 2 == 1)
                 {
-                    h = 0;
+                    w = 0;
                 }
                 else
                 {
-                    h = weight;
+                    w = weight;
                 }
-                res.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, h));
+                res.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, w));
             }
             for (int i = 0; i < res.RowCount; i++)
             {

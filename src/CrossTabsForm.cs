@@ -42,9 +42,9 @@ namespace DalsaTec
                 firstList = secondList;
                 secondList = list;
 
-                String ph = firstName;
+                String name = firstName;
                 firstName = secondName;
-                secondName = ph;
+                secondName = name;
             }
 
             Int32[] intFirstList = DataHandler.ConvertToInt(firstList);
@@ -172,7 +172,7 @@ namespace DalsaTec
                 int countDegrees = (matrix.countRows - 1) * (matrix.countColumns - 1);
                 // 1 − P(df/2, chi/2) is the chi-square upper-tail form. A value at or below 0.05
                 // is painted green.
-                double criteria = 1 - igammaf.incompletegamma(countDegrees / 2.0, chiSquare / 2);
+                double significance = 1 - igammaf.incompletegamma(countDegrees / 2.0, chiSquare / 2);
                 y = 13;
                 Label label = caption("Хи-квадрат", x, y);
                 this.Controls.Add(label);
@@ -185,8 +185,8 @@ namespace DalsaTec
                 chiSquareTab.Controls.Add(newLabel("Значимость"), 2, 0);
                 chiSquareTab.Controls.Add(newLabel(String.Format("{0:F4}", chiSquare)), 0, 2);
                 chiSquareTab.Controls.Add(newLabel(countDegrees.ToString()), 1, 2);
-                Label res = newLabel(String.Format("{0:F4}", criteria));
-                if (criteria <= 0.05)
+                Label res = newLabel(String.Format("{0:F4}", significance));
+                if (significance <= 0.05)
                     res.ForeColor = Color.Green;
                 chiSquareTab.Controls.Add(res, 2, 2);
                 y += 80;
@@ -217,12 +217,12 @@ namespace DalsaTec
                 }
             }
 
-            double explainedFirstEntropy = firstEntropy + secondEntropy - joinEntropy;
-            // K_symmetricCoef is I/H1 and is shown under firstName. K_secondCoef is I/H2, and the
+            double explainedEntropy = firstEntropy + secondEntropy - joinEntropy;
+            // K_firstCoef is I/H1 and is shown under firstName. K_secondCoef is I/H2, and the
             // last is 2I/(H1+H2).
-            double K_symmetricCoef = explainedFirstEntropy / firstEntropy;
-            double K_secondCoef = explainedFirstEntropy / secondEntropy;
-            double K_symmetricDoublesidedCoef = 2 * explainedFirstEntropy / (firstEntropy + secondEntropy);
+            double K_firstCoef = explainedEntropy / firstEntropy;
+            double K_secondCoef = explainedEntropy / secondEntropy;
+            double K_symmetricDoublesidedCoef = 2 * explainedEntropy / (firstEntropy + secondEntropy);
 
             if (isUncertain)
             {
@@ -235,7 +235,7 @@ namespace DalsaTec
                 uncertainTab.Controls.Add(newLabel(secondName), 1, 0);
                 uncertainTab.Controls.Add(newLabel("Двусторонний"), 2, 0);
                 // Printed as a percentage with two decimals: 0.1234 becomes 12.34%.
-                uncertainTab.Controls.Add(newLabel(String.Format("{0:F2}", K_symmetricCoef * 100) + "%"), 0, 2);
+                uncertainTab.Controls.Add(newLabel(String.Format("{0:F2}", K_firstCoef * 100) + "%"), 0, 2);
                 uncertainTab.Controls.Add(newLabel(String.Format("{0:F2}", K_secondCoef * 100) + "%"), 1, 2);
                 uncertainTab.Controls.Add(newLabel(String.Format("{0:F2}", K_symmetricDoublesidedCoef * 100) + "%"), 2, 2);
                 lastControl = uncertainTab;

@@ -133,27 +133,27 @@ namespace DalsaTec
 			return newList;
 		}
 
-		public static DataTable GetCols(DataTable data, CheckedListBox listCols, ArrayList badCols)
+		public static DataTable GetCols(DataTable data, CheckedListBox listCols, ArrayList correctCols)
 		{
 			DataTable newdata = new DataTable();
 
 			int k = 0;
 
-			// badCols flags kept columns and the checked list has one item per true flag, in
+			// correctCols flags kept columns and the checked list has one item per true flag, in
 			// order, so k advances only on those. Unchecked columns are cleared in the caller's
 			// list.
-			for (int i=0;i<badCols.Count;i++)
+			for (int i=0;i<correctCols.Count;i++)
 			{
-				if ((bool)badCols[i])
+				if ((bool)correctCols[i])
 				{
 					if (!listCols.GetItemChecked(k++))
-						badCols[i] = false;
+						correctCols[i] = false;
 				}
 			}
 
-			for (int i=0;i<badCols.Count;i++)
+			for (int i=0;i<correctCols.Count;i++)
 			{
-				if ((bool)badCols[i])
+				if ((bool)correctCols[i])
 				{
 					DataColumn col = new DataColumn();
 					col.ColumnName = data.Columns[i].ToString();
@@ -166,7 +166,7 @@ namespace DalsaTec
 				DataRow row = newdata.NewRow();
 				for (int j=0;j<data.Columns.Count;j++)
 				{
-					if ((bool)badCols[j])
+					if ((bool)correctCols[j])
 					{
 						row[data.Columns[j].ToString()] = 
 							data.Rows[i][data.Columns[j].ToString()];

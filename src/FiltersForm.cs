@@ -39,7 +39,7 @@ namespace DalsaTec
             // Only ticked rows are validated. The parsed numbers are discarded; the parse only
             // tests that the text is a number. double.Parse uses the current culture, so whether
             // "0,5" or "0.5" is accepted depends on that culture.
-            bool flag = true;
+            bool valid = true;
             try
             {
                 if (this.firstCheck.Checked)
@@ -57,9 +57,9 @@ namespace DalsaTec
             }
             catch
             {
-                flag = false;
+                valid = false;
             }
-            if (flag)
+            if (valid)
             {
                 // Setting DialogResult closes a form shown with ShowDialog. After a failed parse
                 // the form stays open.
@@ -102,7 +102,7 @@ namespace DalsaTec
 
         private void InitializeComponent()
         {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(FiltersForm));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(FiltersForm));
             this.firstCheck = new CheckBox();
             this.secondCheck = new CheckBox();
             this.thirdCheck = new CheckBox();
@@ -250,7 +250,7 @@ namespace DalsaTec
             base.Controls.Add(this.secondCheck);
             base.Controls.Add(this.firstCheck);
             this.Font = new Font("Trebuchet MS", 9f, FontStyle.Regular, GraphicsUnit.Point, 204);
-            base.Icon = (Icon) manager.GetObject("$this.Icon");
+            base.Icon = (Icon) resources.GetObject("$this.Icon");
             base.Margin = new Padding(3, 4, 3, 4);
             base.Name = "FiltersForm";
             base.StartPosition = FormStartPosition.CenterScreen;

@@ -201,7 +201,7 @@ namespace DalsaTec
 
         private void InitializeComponent()
         {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(MUForm));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(MUForm));
             this.label1 = new Label();
             this.label2 = new Label();
             base.SuspendLayout();
@@ -225,7 +225,7 @@ namespace DalsaTec
             base.Controls.Add(this.label2);
             base.Controls.Add(this.label1);
             this.Font = new Font("Trebuchet MS", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 204);
-            base.Icon = (Icon) manager.GetObject("$this.Icon");
+            base.Icon = (Icon) resources.GetObject("$this.Icon");
             base.Margin = new Padding(3, 4, 3, 4);
             base.Name = "MUForm";
             base.StartPosition = FormStartPosition.CenterScreen;

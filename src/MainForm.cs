@@ -36,15 +36,15 @@ namespace DalsaTec
             // Starts empty, meaning no active filter; it is replaced by a new list each time the
             // filter dialog is confirmed.
             filterNames = new ArrayList();
-            ArrayList fic;
+            ArrayList filter;
             // Three slots, matching the three condition rows of the filter dialog. Each starts
             // holding only the disabled flag, so filtering skips all of them until the user sets
             // one.
             for (int i = 0; i < 3; i++)
             {
-                fic = new ArrayList();
-                fic.Add(false);
-                filters.Add(fic);
+                filter = new ArrayList();
+                filter.Add(false);
+                filters.Add(filter);
             }
         }
 
@@ -417,9 +417,9 @@ namespace DalsaTec
             {
                 filteredData.Columns.Add(data.Columns[i].ToString());
             }
-            double predData;
-            double currData;
-            string currOp;
+            double cellValue;
+            double filterValue;
+            string filterOp;
             // The enabled flags are read once, before the row loop. Slot 0 of each filter list is
             // the check state and is the only slot the constructor fills, so with no saved filters
             // all three stay off and every row is copied.
@@ -436,24 +436,24 @@ namespace DalsaTec
                         string stringData = data.Rows[i].ItemArray[(int)((ArrayList)filters[j])[2]].ToString();
                         if (stringData != "")
                         {
-                            predData = Convert.ToDouble(stringData);
-                            currOp = ((ArrayList)filters[j])[3].ToString();
+                            cellValue = Convert.ToDouble(stringData);
+                            filterOp = ((ArrayList)filters[j])[3].ToString();
                             // The filter value is the raw text typed into the dialog, parsed again
                             // for every row; a non-numeric entry throws as soon as a non-empty
                             // cell is reached, not when the filter is saved.
-                            currData = Convert.ToDouble(((ArrayList)filters[j])[5]);
+                            filterValue = Convert.ToDouble(((ArrayList)filters[j])[5]);
                             // Every active condition must hold, so the three filters combine with
                             // AND. "=" compares doubles exactly, so 0.1 entered in the dialog may
                             // fail to match a stored value that prints the same.
-                            if (currOp == "=" && predData != currData)
+                            if (filterOp == "=" && cellValue != filterValue)
                                 lineByFilter = false;
-                            if (currOp == "<" && predData >= currData)
+                            if (filterOp == "<" && cellValue >= filterValue)
                                 lineByFilter = false;
-                            if (currOp == ">" && predData <= currData)
+                            if (filterOp == ">" && cellValue <= filterValue)
                                 lineByFilter = false;
-                            if (currOp == "<=" && predData > currData)
+                            if (filterOp == "<=" && cellValue > filterValue)
                                 lineByFilter = false;
-                            if (currOp == ">=" && predData < currData)
+                            if (filterOp == ">=" && cellValue < filterValue)
                                 lineByFilter = false;
                         }
                     }

@@ -37,7 +37,7 @@ namespace DalsaTec
 
         public elTree FindElByCor(int x, int y, elTree el)
         {
-            elTree tree = null;
+            elTree found = null;
             if (el.depth > this.maxDepth)
             {
                 return null;
@@ -51,17 +51,17 @@ namespace DalsaTec
             }
             if (el.type == "mono")
             {
-                tree = this.FindElByCor(x, y, el.center);
+                found = this.FindElByCor(x, y, el.center);
             }
             if (el.type == "bi")
             {
-                tree = this.FindElByCor(x, y, el.right);
-                if (tree == null)
+                found = this.FindElByCor(x, y, el.right);
+                if (found == null)
                 {
-                    tree = this.FindElByCor(x, y, el.left);
+                    found = this.FindElByCor(x, y, el.left);
                 }
             }
-            return tree;
+            return found;
         }
 
         /// <summary>
@@ -69,16 +69,16 @@ namespace DalsaTec
         /// </summary>
         public elTree getBi(elTree el)
         {
-            elTree tree = el;
+            elTree found = el;
             if (el.type == "bi")
             {
-                tree = el;
+                found = el;
             }
             if (el.type == "mono")
             {
-                tree = this.getBi(el.center);
+                found = this.getBi(el.center);
             }
-            return tree;
+            return found;
         }
 
         /// <summary>
@@ -219,8 +219,8 @@ namespace DalsaTec
             if ((el.depth >= this.maxDepth) || (el.type == "life"))
             {
                 this.graph.DrawLine(new Pen(c, 1f), el.point.X, el.point.Y, el.point.X + 10, el.point.Y);
-                SizeF ef = this.graph.MeasureString(el.GetName(), new Font("Courier", 8f));
-                Rectangle rect = new Rectangle(el.point.X + 10, el.point.Y - 4, (int) ef.Width, (int) ef.Height);
+                SizeF size = this.graph.MeasureString(el.GetName(), new Font("Courier", 8f));
+                Rectangle rect = new Rectangle(el.point.X + 10, el.point.Y - 4, (int) size.Width, (int) size.Height);
                 this.graph.FillRectangle(this.GetColor(el.GetCluster()), rect);
                 this.graph.DrawString(el.GetName(), new Font("Courier", 8f), new SolidBrush(Color.Black), el.point.X + 10, el.point.Y - 4);
             }

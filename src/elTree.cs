@@ -43,21 +43,21 @@ namespace DalsaTec
 
         public int GetCluster()
         {
-            int num = 0;
+            int result = 0;
             if (this.type == "life")
             {
-                num = this.cluster;
+                result = this.cluster;
             }
             if (this.type == "mono")
             {
-                num = this.center.GetCluster();
+                result = this.center.GetCluster();
             }
             // A "bi" node reports a cluster only when both subtrees agree. Otherwise it reports 0.
             if ((this.type == "bi") && (this.left.GetCluster() == this.right.GetCluster()))
             {
-                num = this.left.GetCluster();
+                result = this.left.GetCluster();
             }
-            return num;
+            return result;
         }
 
         public string GetName()
