@@ -17,6 +17,8 @@ namespace DalsaTec
         ArrayList filters;
         // текущее состояние фильтрации
         ArrayList filterNames;
+        // номера строк исходной таблицы, оставленных последней фильтрацией
+        ArrayList filteredRows;
         // если была загрузка новых данных,
         // то при нажатии на окно "Фильтры" будут отображены дефолтные настройки
         bool newData = true;
@@ -420,6 +422,7 @@ namespace DalsaTec
             double cellValue;
             double filterValue;
             string filterOp;
+            filteredRows = new ArrayList();
             // The enabled flags are read once, before the row loop. Slot 0 of each filter list is
             // the check state and is the only slot the constructor fills, so with no saved filters
             // all three stay off and every row is copied.
@@ -465,6 +468,7 @@ namespace DalsaTec
                     // added in the same order as the source columns.
                     newRow.ItemArray = data.Rows[i].ItemArray;
                     filteredData.Rows.Add(newRow);
+                    filteredRows.Add(i);
                 }
             }
             return filteredData;
@@ -621,7 +625,7 @@ namespace DalsaTec
                             isCluster = true;
                         }
                         // заполняем
-                        Program.FillCluster(table, clusterForm.tree);
+                        Program.FillCluster(table, filteredRows, clusterForm.tree);
                         // Bound again so that the grid shows the added column under Mono too.
                         MainDataGrid.DataSource = null;
                         MainDataGrid.DataSource = table;

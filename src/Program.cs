@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 
@@ -19,13 +20,14 @@ namespace DalsaTec
 
         /// <summary>
         /// Writes each leaf's cluster into the Cluster column. ClusterAnalysis numbers the leaves
-        /// from 1 in row order, so leaf value v belongs to row v - 1.
+        /// from 1 in the order of the filtered rows, so leaf value v belongs to row rows[v - 1];
+        /// rows that the filter left out are not written.
         /// </summary>
-        public static void FillCluster(DataTable data, Tree tree)
+        public static void FillCluster(DataTable data, ArrayList rows, Tree tree)
         {
             foreach (elTree life in tree.lifes)
             {
-                data.Rows[life.value - 1]["Cluster"] = life.cluster;
+                data.Rows[(int)rows[life.value - 1]]["Cluster"] = life.cluster;
             }
         }
     }

@@ -1,31 +1,55 @@
+using System.Collections;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 
 namespace DalsaTec.Tests
 {
     public class ClusterTests
     {
-        static Tree TwoGroups(DataTable data)
+        static DataTable Table(params string[][] rows)
         {
+            DataTable data = new DataTable();
             data.Columns.Add("a");
             data.Columns.Add("b");
-            foreach (string[] row in new[] { new[] { "1", "1" }, new[] { "1", "1" }, new[] { "1", "2" }, new[] { "3", "4" }, new[] { "3", "4" }, new[] { "3", "4" } })
+            foreach (string[] row in rows)
                 data.Rows.Add(row);
-            return ClusterAnalysis.GetTreeFromData(data);
+            return data;
+        }
+
+        static DataTable TwoGroups()
+        {
+            return Table(new[] { "1", "1" }, new[] { "1", "1" }, new[] { "1", "2" }, new[] { "3", "4" }, new[] { "3", "4" }, new[] { "3", "4" });
+        }
+
+        // Clusters what the condition keeps into two, as the menu does, and returns the grid's labels.
+        static string[] Labels(DataTable data, ArrayList condition)
+        {
+            using (MainForm form = new MainForm())
+            {
+                Tree tree = ClusterAnalysis.GetTreeFromData(DataTests.Filter(form, data, condition));
+                tree.AutoSet(2);
+                data.Columns.Add("Cluster");
+                ArrayList rows = (ArrayList)typeof(MainForm).GetField("filteredRows", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Program.FillCluster(data, rows, tree);
+            }
+            return data.Rows.Cast<DataRow>().Select(r => r["Cluster"].ToString()).ToArray();
         }
 
         [Fact]
         public void SplittingIntoTwoLabelsEachGroupInTheGrid()
         {
-            DataTable data = new DataTable();
-            Tree tree = TwoGroups(data);
-            tree.AutoSet(2);
-            data.Columns.Add("Cluster");
-            Program.FillCluster(data, tree);
-            string[] labels = data.Rows.Cast<DataRow>().Select(r => r["Cluster"].ToString()).ToArray();
+            string[] labels = Labels(TwoGroups(), DataTests.Condition(false, "a", 0, "<", "2"));
             Assert.All(labels.Take(3), l => Assert.Equal(labels[0], l));
             Assert.All(labels.Skip(3), l => Assert.Equal(labels[3], l));
+            Assert.NotEqual(labels[0], labels[3]);
+            Assert.Contains(labels[0], new[] { "1", "2" });
+            // With a filter, each label goes on the row it was computed from; rows 1 and 4 are left out.
+            labels = Labels(Table(new[] { "1", "1" }, new[] { "5", "5" }, new[] { "1", "1" }, new[] { "3", "4" }, new[] { "5", "5" }, new[] { "3", "4" }), DataTests.Condition(true, "a", 0, "<", "4"));
+            Assert.Equal(new[] { "", "" }, new[] { labels[1], labels[4] });
+            Assert.Equal(labels[0], labels[2]);
+            Assert.Equal(labels[3], labels[5]);
             Assert.NotEqual(labels[0], labels[3]);
             Assert.Contains(labels[0], new[] { "1", "2" });
         }
@@ -48,7 +72,7 @@ namespace DalsaTec.Tests
         [Fact]
         public void SetClusterNumRelabelsExactlyTheLeavesOfTheNode()
         {
-            Tree tree = TwoGroups(new DataTable());
+            Tree tree = ClusterAnalysis.GetTreeFromData(TwoGroups());
             tree.AutoSet(2);
             elTree node = tree.getBi(tree.root.left);
             int[] under = new Tree(node).lifes.Cast<elTree>().Select(l => l.value).ToArray();

@@ -44,13 +44,13 @@ namespace DalsaTec.Tests
             Assert.Equal(new object[] { true, false, false }, DataHandler.GetCorrectCols(data, "smallN").ToArray());
         }
 
-        static ArrayList Condition(bool on, string name, int column, string op, string value)
+        internal static ArrayList Condition(bool on, string name, int column, string op, string value)
         {
             string[] ops = { "=", "<", ">", "<=", ">=" };
             return new ArrayList { on, name, column, op, Array.IndexOf(ops, op), value };
         }
 
-        static DataTable Filter(MainForm form, DataTable data, params ArrayList[] conditions)
+        internal static DataTable Filter(MainForm form, DataTable data, params ArrayList[] conditions)
         {
             typeof(MainForm).GetField("filters", BindingFlags.Instance | BindingFlags.NonPublic)
                 .SetValue(form, new ArrayList(conditions));
