@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using Xunit;
 
 namespace DalsaTec.Tests
@@ -31,8 +30,7 @@ namespace DalsaTec.Tests
                 Tree tree = ClusterAnalysis.GetTreeFromData(DataTests.Filter(form, data, condition));
                 tree.AutoSet(2);
                 data.Columns.Add("Cluster");
-                ArrayList rows = (ArrayList)typeof(MainForm).GetField("filteredRows", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                Program.FillCluster(data, rows, tree);
+                Program.FillCluster(data, (ArrayList)Helpers.Field(form, "filteredRows"), tree);
             }
             return data.Rows.Cast<DataRow>().Select(r => r["Cluster"].ToString()).ToArray();
         }
